@@ -1,0 +1,18 @@
+using System;
+using TradePDA.Entity;
+using TradePDA.SQLCEDAL;
+
+namespace TradePDA.BLL
+{
+    public sealed class ModifyPasswordBLL
+    {
+        public bool UpdateRymm(RY oRy)
+        {
+            oRy.PDABZ = 1;
+            ((PCEntity)oRy).LastTime = DateTime.Now.ToString();
+            ModifyPasswordDAL cDal = new ModifyPasswordDAL();
+            return cDal.UpdateRymm(oRy);
+        }
+    }
+
+}

@@ -1,0 +1,23 @@
+using TradePDA.Entity;
+using TradePDA.SQLCEDAL;
+
+namespace TradePDA.BLL
+{
+    public sealed class ParameterSettingBLL
+    {
+        public ServerEnviorment Select()
+        {
+            ParameterSettingDAL pDal = new ParameterSettingDAL();
+            ServerEnviorment oServerEnviorment = pDal.Select();
+            return oServerEnviorment;
+
+        }
+
+        public bool Save(ServerEnviorment oServerEnviorment, bool isAdd)
+        {
+            ParameterSettingDAL pDal = new ParameterSettingDAL();
+            return pDal.Save(oServerEnviorment, isAdd);
+        }
+    }
+
+}

@@ -1,0 +1,6 @@
+namespace TradePDA.Entity;
+
+public class DownLoadTable
+{
+    public string tableName, selectCommandText, procedureName;
+}

@@ -1,0 +1,7 @@
+namespace TradePDA.Entity;
+
+public class PCEntity
+{
+    public int PDABZ;
+    public string LastTime;
+}

@@ -1,0 +1,6 @@
+namespace TradePDA.Entity;
+
+public class RY : PCEntity
+{
+    public string RYBH, RYMC, RYMM;
+}

@@ -1,0 +1,6 @@
+namespace TradePDA.Entity;
+
+public class ServerEnviorment
+{
+    public string ServerIp, DbName, LoginUser, LoginPwd;
+}

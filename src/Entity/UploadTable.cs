@@ -1,0 +1,7 @@
+namespace TradePDA.Entity;
+
+public class UploadTable
+{
+    public string selectCommandText, tableName, uploadCommandText;
+    public string[] parameters;
+}

@@ -1,0 +1,11 @@
+namespace TradePDA.Entity;
+
+public class User
+{
+    public RY Ry;
+
+    public void Create()
+    {
+        Ry = new RY();
+    }
+}

@@ -103,6 +103,7 @@ public class BLLTests
         Equal(7, UnitValidateBLL.GetImageDataById("1", "Door", ref id, ref description, ref number).ReadByte());
         Equal((1, "Front", "2"), (id, description, number));
         Equal(7, UnitValidateBLL.GetImageDataById("1").ReadByte());
+        Null(UnitValidateBLL.GetImageDataById("2"));
         True(UnitValidateBLL.DeleteImageById("1"));
         Single(UnitValidateBLL.GetImageInfo("1").Rows);
     }

@@ -9,7 +9,7 @@ namespace TradePDA.BLL
         public bool UpdateRymm(RY oRy)
         {
             oRy.PDABZ = 1;
-            ((PCEntity)oRy).LastTime = DateTime.Now.ToString();
+            oRy.LastTime = DateTime.Now.ToString();
             ModifyPasswordDAL cDal = new ModifyPasswordDAL();
             return cDal.UpdateRymm(oRy);
         }

@@ -8,8 +8,7 @@ namespace TradePDA.BLL
         public ServerEnviorment Select()
         {
             ParameterSettingDAL pDal = new ParameterSettingDAL();
-            ServerEnviorment oServerEnviorment = pDal.Select();
-            return oServerEnviorment;
+            return pDal.Select();
 
         }
 

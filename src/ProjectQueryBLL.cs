@@ -8,10 +8,8 @@ namespace TradePDA.BLL
     {
         public DataTable SelectJCFA(string jhlb, string userbh)
         {
-            DataTable dt = null;
             ProjectQueryDAL p = new ProjectQueryDAL();
-            dt = p.SelectJCFA(jhlb, userbh);
-            return dt;
+            return p.SelectJCFA(jhlb, userbh);
         }
 
         public DataTable SelectJCFAQY(string jcfaId)
@@ -21,10 +19,8 @@ namespace TradePDA.BLL
 
         public DataTable SelectJCJGMX(string jcfaqypid, string jcjgid, string jhid)
         {
-            DataTable dt = null;
             UnitItemExamBLL u = new UnitItemExamBLL();
-            dt = u.Select(jcfaqypid, jcjgid, jhid);
-            return dt;
+            return u.Select(jcfaqypid, jcjgid, jhid);
         }
 
 

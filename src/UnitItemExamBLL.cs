@@ -8,10 +8,8 @@ namespace TradePDA.BLL
     {
         public DataTable Select(string jcfaqyPid, string jcjgid, string jhid)
         {
-            DataTable dt = null;
             UnitItemExamDAL u = new UnitItemExamDAL();
-            dt = u.Select(jcfaqyPid, jcjgid, jhid);
-            return dt;
+            return u.Select(jcfaqyPid, jcjgid, jhid);
         }
     }
 

@@ -10,9 +10,8 @@ namespace TradePDA.BLL
         /// </summary>
         public DataTable LoadBatchOfUser(string jcjglb, string userbh)
         {
-            JCJGDAL gJCfaqypDAL = new JCJGDAL();
-            DataTable dt = gJCfaqypDAL.LoadBatchOfUser(jcjglb, userbh);
-            return dt;
+            JCJGDAL jDal = new JCJGDAL();
+            return jDal.LoadBatchOfUser(jcjglb, userbh);
 
         }
 
@@ -21,9 +20,8 @@ namespace TradePDA.BLL
         /// </summary>
         public DataTable LoadJCFAOfBatch(string jhid, string userbh)
         {
-            JCJGDAL gJCBZSJDAL = new JCJGDAL();
-            DataTable dt = gJCBZSJDAL.LoadJCFAOfBatch(jhid, userbh);
-            return dt;
+            JCJGDAL jDal = new JCJGDAL();
+            return jDal.LoadJCFAOfBatch(jhid, userbh);
         }
 
         /// <summary>
@@ -31,9 +29,8 @@ namespace TradePDA.BLL
         /// </summary>
         public DataTable LoadJCFAOfjcjgid(string jhid, string userbh, string JCFAID)
         {
-            JCJGDAL gJCBZSJDAL = new JCJGDAL();
-            DataTable dt = gJCBZSJDAL.LoadJCFAOfBatch(jhid, userbh, JCFAID);
-            return dt;
+            JCJGDAL jDal = new JCJGDAL();
+            return jDal.LoadJCFAOfBatch(jhid, userbh, JCFAID);
         }
 
 

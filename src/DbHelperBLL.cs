@@ -32,9 +32,9 @@ namespace TradePDA.BLL
             return RDAHelper.GetServerDataSetByProcedure(downLoadTable, JHIDs);
         }
        
-        public bool CopyFromServerDataSet(DownLoadTable downLoadTable, DataSet dt)
+        public bool CopyFromServerDataSet(DownLoadTable downLoadTable, DataSet ds)
         {
-            return RDAHelper.CopyFromServerDataSet(downLoadTable, dt);
+            return RDAHelper.CopyFromServerDataSet(downLoadTable, ds);
         }
 
         public DataSet GetAllServerDataSet(DownLoadTable downLoadTable, string strJhIds)
@@ -42,9 +42,9 @@ namespace TradePDA.BLL
             return RDAHelper.GetAllServerDataSetByProcedure(downLoadTable, strJhIds);
         }
 
-        public bool CopyAllFromServerDataSet(List<DownLoadTable> lstTable, DataSet dt)
+        public bool CopyAllFromServerDataSet(List<DownLoadTable> lstTable, DataSet ds)
         {
-            return RDAHelper.CopyAllFromServerDataSet(lstTable, dt);
+            return RDAHelper.CopyAllFromServerDataSet(lstTable, ds);
         }
 
         public bool GetAllServerDataReaderByProcedure(DownLoadTable downLoadTable, string JhIDs)
